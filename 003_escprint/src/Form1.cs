@@ -101,7 +101,7 @@ namespace esc_print
                 if (ComOpen(comboBox1.SelectedItem.ToString()))
                 {
                     FlagConnect = 1;
-                    button2.Text = "Colse";
+                    button2.Text = "Close";
                 }
             }
             else

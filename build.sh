@@ -1,0 +1,17 @@
+#!/bin/bash
+# Builds the native stand-ins and every part into bin/; "./build.sh test" also runs the tests.
+set -e
+cd "$(dirname "$0")"
+mkdir -p bin/native
+for lib in serialline zp_sdk; do
+  gcc -shared -fPIC -O2 -o bin/native/lib$lib.so stubs/$lib/$lib.c -ldl
+done
+dotnet build Printers.sln -nologo -v q
+for dir in bin/demo_Print_00? bin/Tests; do cp bin/native/libzp_sdk.so $dir/; done
+[ "$1" = test ] || exit 0
+export LD_PRELOAD=$PWD/bin/native/libserialline.so
+status=0
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+  bin/Tests/Tests.dll -parallel none -noshadow -xml bin/Tests/results.xml || status=$?
+sed -n 's/.*<assembly .* passed="\([0-9]*\)" failed="\([0-9]*\)".*/\1 passed, \2 failed/p' bin/Tests/results.xml
+exit $status

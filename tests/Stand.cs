@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// A printer at the far end of a serial line: socat's pseudo-terminal linked as the port name
+    /// in a fresh working directory, writing all it gets to printer.out.
+    /// </summary>
+    sealed class SerialPrinter : IDisposable
+    {
+        public readonly string Dir = Scratch.NewDir();
+        readonly Process socat;
+        readonly string oldDir = Environment.CurrentDirectory;
+
+        public SerialPrinter(string port)
+        {
+            Environment.CurrentDirectory = Dir;
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "-u pty,raw,echo=0,link=" + port + " CREATE:printer.out") { UseShellExecute = false });
+            Scratch.WaitFor(() => Directory.GetFileSystemEntries(Dir, port).Length > 0);
+        }
+
+        /// <summary>What the printer has got, once nothing more arrives.</summary>
+        public string Received()
+        {
+            string file = Path.Combine(Dir, "printer.out");
+            long size = -1;
+            while (size != (size = File.Exists(file) ? new FileInfo(file).Length : 0)) Thread.Sleep(300);
+            return File.Exists(file) ? Encoding.UTF8.GetString(File.ReadAllBytes(file)) : "";
+        }
+
+        public void Dispose()
+        {
+            if (!socat.HasExited) socat.Kill();
+            Environment.CurrentDirectory = oldDir;
+        }
+    }
+
+    static class Scratch
+    {
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "printers-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static void WaitFor(Func<bool> done, int ms = 5000)
+        {
+            for (int waited = 0; !done() && waited < ms; waited += 50) Thread.Sleep(50);
+        }
+    }
+
+    /// <summary>Drives a form as a user does: its controls reached through reflection.</summary>
+    static class Ui
+    {
+        public static T Get<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Get<Button>(owner, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it shows with the given button, and returns
+        /// the texts of those boxes.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+    }
+}
