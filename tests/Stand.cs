@@ -72,9 +72,13 @@ namespace Tests
             return form;
         }
 
+        /// <summary>Brings the button's tab page to the front, as a user does, and presses it.</summary>
         public static void Click(object owner, string button)
         {
-            Get<Button>(owner, button).PerformClick();
+            var pressed = Get<Button>(owner, button);
+            for (Control c = pressed; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            pressed.PerformClick();
             Application.DoEvents();
         }
 
