@@ -3,13 +3,14 @@
 set -e
 cd "$(dirname "$0")"
 mkdir -p bin/native
-for lib in serialline zp_sdk; do
+for lib in serialline zp_sdk kernel32; do
   gcc -shared -fPIC -O2 -o bin/native/lib$lib.so stubs/$lib/$lib.c -ldl
 done
+gcc -O2 -o bin/native/usbprinter stubs/usbprinter/usbprinter.c
 dotnet build Printers.sln -nologo -v q
 for dir in bin/demo_Print_00? bin/Tests; do cp bin/native/libzp_sdk.so $dir/; done
 [ "$1" = test ] || exit 0
-export LD_PRELOAD=$PWD/bin/native/libserialline.so
+export LD_PRELOAD=$PWD/bin/native/libserialline.so:$PWD/bin/native/libkernel32.so
 status=0
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   bin/Tests/Tests.dll -parallel none -noshadow -xml bin/Tests/results.xml || status=$?

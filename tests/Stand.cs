@@ -44,6 +44,39 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// The usbprinter stand-in: a USB printer linked as lp0 in a fresh folder, which
+    /// USB_PRINTER_DIR names, holding the given settings (NAME=VALUE).
+    /// </summary>
+    sealed class UsbPrinter : IDisposable
+    {
+        public readonly string Dir = Scratch.NewDir();
+        public string Device => Path.Combine(Dir, "lp0");
+        readonly Process device;
+
+        public UsbPrinter(params string[] values)
+        {
+            Environment.SetEnvironmentVariable("USB_PRINTER_DIR", Dir);
+            device = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../native/usbprinter"),
+                "print.out " + string.Join(" ", values)) { UseShellExecute = false, WorkingDirectory = Dir });
+            Scratch.WaitFor(() => Directory.GetFileSystemEntries(Dir, "lp0").Length > 0);
+        }
+
+        /// <summary>The bytes that reached the print file.</summary>
+        public byte[] Printed()
+        {
+            Thread.Sleep(300);
+            return File.ReadAllBytes(Path.Combine(Dir, "print.out"));
+        }
+
+        public void Dispose()
+        {
+            if (!device.HasExited) device.Kill();
+            device.WaitForExit();
+            File.Delete(Device);
+        }
+    }
+
     static class Scratch
     {
         public static string NewDir()
@@ -79,6 +112,13 @@ namespace Tests
             for (Control c = pressed; c != null; c = c.Parent)
                 if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
             pressed.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Calls an event handler of the form, as its control does.</summary>
+        public static void Invoke(object owner, string handler, params object[] args)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
             Application.DoEvents();
         }
 
