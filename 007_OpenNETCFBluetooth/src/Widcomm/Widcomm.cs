@@ -155,7 +155,7 @@ namespace OpenNETCF.Bluetooth.Widcomm
 		/// <summary>
 		/// Creates a new bluetooth device collection
 		/// </summary>
-		public DeviceCollection() : this(Path.GetDirectoryName(Assembly.GetCallingAssembly().GetName().CodeBase)) {}
+		public DeviceCollection() : this(Path.GetDirectoryName(Assembly.GetCallingAssembly().Location)) {}
 		#endregion
 
 		/// <summary>
