@@ -77,6 +77,50 @@ namespace Tests
         }
     }
 
+    /// <summary>A printer's raw TCP port on 127.0.0.1 (a free one): keeps all it gets.</summary>
+    sealed class NetPrinter : IDisposable
+    {
+        readonly System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        readonly MemoryStream got = new MemoryStream();
+        public int Port => ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+
+        public NetPrinter()
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (var client = listener.AcceptTcpClient())
+                        {
+                            var stream = client.GetStream();
+                            var buffer = new byte[4096];
+                            for (int n; (n = stream.Read(buffer, 0, buffer.Length)) > 0;)
+                                lock (got) got.Write(buffer, 0, n);
+                        }
+                    }
+                }
+                catch (System.Net.Sockets.SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>What the printer has got, once nothing more arrives.</summary>
+        public byte[] Received()
+        {
+            long size = -1;
+            while (true)
+            {
+                Thread.Sleep(300);
+                lock (got) if (size == (size = got.Length)) return got.ToArray();
+            }
+        }
+
+        public void Dispose() => listener.Stop();
+    }
+
     static class Scratch
     {
         public static string NewDir()
