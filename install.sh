@@ -4,4 +4,4 @@
 set -e
 export DEBIAN_FRONTEND=noninteractive
 apt-get update -qq
-apt-get install -y -qq mono-complete xvfb xauth socat gcc >/dev/null
+apt-get install -y -qq mono-complete xvfb xauth socat gcc mosquitto mosquitto-clients cups printer-driver-cups-pdf poppler-utils >/dev/null

@@ -139,8 +139,14 @@ namespace Tests
     /// <summary>Drives a form as a user does: its controls reached through reflection.</summary>
     static class Ui
     {
-        public static T Get<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+        }
 
         public static T Shown<T>(T form) where T : Form
         {
@@ -167,25 +173,56 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action, answering every message box it shows with the given button, and returns
-        /// the texts of those boxes.
+        /// Runs the action, answering every message box or other dialog it shows with the given
+        /// button, and returns their texts; it waits until as many as expected have shown.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action, int expected = 0)
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.GetType().FullName.Contains("CommonDialog")).ToList())
                 {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(text != null ? (string)text.GetValue(box) : box.Text);
                     box.DialogResult = answer;
                 }
             };
             timer.Start();
-            try { action(); }
+            try
+            {
+                action();
+                Pump(() => texts.Count >= expected);
+            }
             finally { timer.Dispose(); }
             return texts;
+        }
+
+        /// <summary>Runs the action, choosing the file in the file dialog it opens.</summary>
+        public static void Choosing(FileDialog dialog, string file, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (!Get<Form>(dialog, "form").Visible) return;
+                timer.Stop();
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>Lets the program run until the condition holds, or for at most the time given.</summary>
+        public static void Pump(Func<bool> until, int ms = 20000)
+        {
+            for (var clock = Stopwatch.StartNew(); !until() && clock.ElapsedMilliseconds < ms;)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
     }
 }

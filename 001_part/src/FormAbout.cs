@@ -1,4 +1,3 @@
-using Cyotek.Windows.Forms;
 using InTheHand.Net.Sockets;
 using System;
 using System.ComponentModel;
