@@ -12,15 +12,14 @@ using 打印机测试;
 
 namespace Tests
 {
-    /// <summary>打印机测试 (001): FormMain, its three data pages and what it hands the channel pages.</summary>
-    public class PrinterTestToolTests : IDisposable
+    /// <summary>打印机测试 (001) as Program builds it, its config restored after each test.</summary>
+    public abstract class FormMainTests : IDisposable
     {
-        static readonly string[] Channels = { "usbControl", "btControl", "wiFiControl", "lanControl", "mqttControl" };
-        readonly string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+        protected readonly string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
         readonly string originalConfig;
         protected readonly FormMain form;
 
-        public PrinterTestToolTests()
+        protected FormMainTests()
         {
             originalConfig = File.ReadAllText(config);
             form = Ui.Shown(new FormMain());
@@ -45,6 +44,12 @@ namespace Tests
         {
             Ui.Get<TextBox>(Page<CmdContrl>("cmdContrl"), "textBox_Cmd").Text = text;
         }
+    }
+
+    /// <summary>打印机测试 (001): FormMain, its three data pages and what it hands the channel pages.</summary>
+    public class PrinterTestToolTests : FormMainTests
+    {
+        static readonly string[] Channels = { "usbControl", "btControl", "wiFiControl", "lanControl", "mqttControl" };
 
         [Fact]
         public void WindowOpensWithAllPagesAndTheVersionInItsTitle()

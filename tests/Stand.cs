@@ -203,10 +203,11 @@ namespace Tests
         public static void Choosing(FileDialog dialog, string file, Action action)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int tries = 0;
             timer.Tick += (s, e) =>
             {
                 if (!Get<Form>(dialog, "form").Visible) return;
-                timer.Stop();
+                if (++tries > 100) Get<Form>(dialog, "form").DialogResult = DialogResult.Cancel;
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             };

@@ -9,6 +9,7 @@
  *   usbprinter PRINTFILE [NAME=VALUE]... */
 #define _GNU_SOURCE
 #include <fcntl.h>
+#include <poll.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -122,11 +123,15 @@ int main(int argc, char **argv)
         return 1;
     }
     for (;;) {
-        ssize_t n = read(master, buf + have, sizeof buf - have);
-        int used = 0;
-        if (n <= 0)
-            break;
-        have += n;
+        /* bytes that began a frame and were not followed by the rest within 0.2 s are print data */
+        struct pollfd in = { master, POLLIN, 0 };
+        int stale = poll(&in, 1, have ? 200 : -1) == 0, used = 0;
+        if (!stale) {
+            ssize_t n = read(master, buf + have, sizeof buf - have);
+            if (n <= 0)
+                break;
+            have += n;
+        }
         while (used < have) {
             unsigned char *p = buf + used;
             int rest = have - used, len;
@@ -135,10 +140,10 @@ int main(int argc, char **argv)
                 used++;
                 continue;
             }
-            if (rest < 5)
+            if (rest < 5 && !stale)
                 break; /* wait for the rest of the header */
             len = p[2] | p[3] << 8;
-            if ((p[4] != 0x20 && p[4] != 0x30) || len < 2 || len > MAX_FRAME) {
+            if (rest < 5 || (p[4] != 0x20 && p[4] != 0x30) || len < 2 || len > MAX_FRAME || (stale && rest < 4 + len)) {
                 fputc(p[0], print_file);
                 used++;
                 continue;
