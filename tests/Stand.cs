@@ -199,15 +199,19 @@ namespace Tests
             return texts;
         }
 
-        /// <summary>Runs the action, choosing the file in the file dialog it opens.</summary>
+        /// <summary>
+        /// Runs the action, choosing the file in the file dialog it opens. The dialog starts in an
+        /// empty folder: Mono's dialog deadlocks when it is closed while making thumbnails.
+        /// </summary>
         public static void Choosing(FileDialog dialog, string file, Action action)
         {
+            dialog.InitialDirectory = Scratch.NewDir();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            int tries = 0;
+            int shown = 0;
             timer.Tick += (s, e) =>
             {
-                if (!Get<Form>(dialog, "form").Visible) return;
-                if (++tries > 100) Get<Form>(dialog, "form").DialogResult = DialogResult.Cancel;
+                if (!Get<Form>(dialog, "form").Visible || ++shown < 3) return;
+                if (shown > 100) Get<Form>(dialog, "form").DialogResult = DialogResult.Cancel;
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             };
