@@ -124,7 +124,9 @@ namespace Tests
         [Fact]
         public void PrintingOnThePdfPrinterWritesThePdf()
         {
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            // cups-pdf writes into ~/PDF of the job's user, as /etc/passwd gives that home
+            string home = File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
+            string pdfs = Path.Combine(home, "PDF");
             Directory.CreateDirectory(pdfs);
             var before = Directory.GetFiles(pdfs);
             var page = Page<WinDrvControl>("winDrvControl");
