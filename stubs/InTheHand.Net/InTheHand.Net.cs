@@ -82,8 +82,6 @@ namespace InTheHand.Net.Sockets
             link = new TcpClient("127.0.0.1", device.Port);
         }
 
-        public bool Connected => link != null && link.Connected;
-
         public NetworkStream GetStream() => link.GetStream();
 
         public void Close() => Dispose();

@@ -26,7 +26,7 @@ namespace Splash.IO.PORTS
         {
             string dir = Environment.GetEnvironmentVariable("USB_PRINTER_DIR") ?? "/dev/usb";
             if (setClassGuid != PrinterClass || !Directory.Exists(dir)) return null;
-            string[] paths = Directory.GetFileSystemEntries(dir, "lp*").Where(p => filter == null || p.Contains(filter)).OrderBy(p => p).ToArray();
+            string[] paths = Directory.GetFileSystemEntries(dir, "lp*").OrderBy(p => p).ToArray();
             return paths.Length == 0 ? null : paths;
         }
 
