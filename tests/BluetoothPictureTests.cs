@@ -87,8 +87,10 @@ namespace Tests
         }
 
         [Fact]
-        public void WrongPinSilentPrinterOrNoPictureSendNothing()
+        public void NoPrinterWrongPinSilentPrinterOrNoPictureSendNothing()
         {
+            Print(null, "btn_PrintPic", Picture());
+            Print(null, "btn_OnlyPic", Picture());
             Print("00:11:22:33:44:66", "btn_PrintPic", Picture());
             Print("00:11:22:33:44:66", "btn_OnlyPic", Picture());
             Print("00:11:22:33:44:77", "btn_PrintPic", Picture());

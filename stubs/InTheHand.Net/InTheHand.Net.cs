@@ -22,6 +22,7 @@ namespace InTheHand.Net
         /// <summary>Reads 12 hex digits, with or without ':' between the bytes.</summary>
         public static BluetoothAddress Parse(string address)
         {
+            if (address == null) throw new ArgumentNullException(nameof(address));
             string hex = address.Replace(":", "").Trim();
             if (hex.Length != 12) throw new FormatException("Not a Bluetooth address: " + address);
             return new BluetoothAddress(Enumerable.Range(0, 6).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray());
