@@ -39,6 +39,16 @@ namespace Tests
         }
 
         [Fact]
+        public void OpenWithNoPrinterSaysWhyAndPrintingBeforeOpenSendsNothing()
+        {
+            var form = Ui.Shown(new Form1());
+            Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Click(form, "button2"), 1));
+            Assert.Equal("Open", Ui.Get<Button>(form, "button2").Text);
+            Ui.Click(form, "table");
+            form.Close();
+        }
+
+        [Fact]
         public void TableSendsItsWholeRun()
         {
             string got = Print("table");

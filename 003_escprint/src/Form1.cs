@@ -32,9 +32,8 @@ namespace esc_print
 
         /// <summary>
         /// Opens the chosen port at 115200 baud, 8 data bits, no parity, one stop bit, and returns
-        /// whether it is open. The printer must use the same settings or it prints garbage. Open
-        /// throws rather than returning false when the port is missing or busy, and nothing here
-        /// catches that.
+        /// whether it is open. The printer must use the same settings or it prints garbage. When
+        /// the port is missing or busy, Open throws; its message is shown and false returned.
         /// </summary>
         public bool ComOpen(string Com)
         {
@@ -45,7 +44,14 @@ namespace esc_print
             mySerialPort.Parity = Parity.None;
             mySerialPort.DataBits = 8;
             mySerialPort.StopBits = StopBits.One;
-            mySerialPort.Open();
+            try
+            {
+                mySerialPort.Open();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             return mySerialPort.IsOpen;
         }
 
@@ -62,18 +68,20 @@ namespace esc_print
         public void ComWrite(byte[] Data,int Length)
         {
             // Writes the first Length bytes of Data. Length must not be more than Data.Length.
+            if (!mySerialPort.IsOpen) return;
             mySerialPort.Write(Data,0,Length);
         }
 
         /// <summary>
-        /// Sends a whole command array. Every print handler below writes straight to the port, so
-        /// it must already be open or Write throws.
+        /// Sends a whole command array. Every print handler below writes straight to the port;
+        /// while it is not open, nothing is sent.
         /// </summary>
         public void ComWriteCommand(byte[] Data)
         {
             // GetLength(0) of a one-dimensional array is its element count, so the whole command
             // is sent.
             int Length = Data.GetLength(0);
+            if (!mySerialPort.IsOpen) return;
             mySerialPort.Write(Data,0,Length);
         }
 
@@ -86,6 +94,7 @@ namespace esc_print
         {
             // The byte count is taken from the same encoding as the bytes, so it matches the array
             // length; the string is encoded twice.
+            if (!mySerialPort.IsOpen) return;
             mySerialPort.Write(System.Text.Encoding.Default.GetBytes(str),0,
                 System.Text.Encoding.Default.GetByteCount(str));
         }
@@ -96,8 +105,8 @@ namespace esc_print
             // Acts as a toggle: open when the flag is 0, close otherwise.
             if (FlagConnect == 0)
             {
-                // The flag and the button caption change only when the port really opened; an
-                // exception here leaves both as they were.
+                // The flag and the button caption change only when the port really opened; a
+                // failed open leaves both as they were.
                 if (ComOpen(comboBox1.SelectedItem.ToString()))
                 {
                     FlagConnect = 1;
@@ -305,8 +314,8 @@ namespace esc_print
             ComWriteStr("\n");
 
             ComWriteStr("（3、正文1，默认打印模式，绝对打印位置5mm）\n");
-            // ESC $ takes a low byte then a high byte: 0x28 + 0x80*256 = 32808.
-            byte[] command13 = new byte[4] { 0x1B, 0x24, 0x28, 0x80 };        //绝对打印位置5mm
+            // ESC $ takes a low byte then a high byte: 0x28 + 0x00*256 = 40 dots, 5 mm at 8 dots a mm.
+            byte[] command13 = new byte[4] { 0x1B, 0x24, 0x28, 0x00 };        //绝对打印位置5mm
             ComWriteCommand(command13);
             ComWriteStr("1、0123456789-ABCD-9876543210芝柯无敌。2、0123456789-ABCD-9876543210芝柯无敌。3、0123456789-ABCD-9876543210芝柯无敌。\n");
 
@@ -330,13 +339,14 @@ namespace esc_print
             ComWriteCommand(command18);
 
             ComWriteStr("（6、默认行间距）\n");
-            byte[] command15_18 = new byte[4] { 0x1B, 0x24, 0x28, 0x80 };        //绝对打印位置5mm
+            byte[] command15_18 = new byte[4] { 0x1B, 0x24, 0x28, 0x00 };        //绝对打印位置5mm
             ComWriteCommand(command15_18);
             ComWriteStr("1、0123456789-ABCD-9876543210芝柯无敌。2、0123456789-ABCD-9876543210芝柯无敌。3、0123456789-ABCD-9876543210芝柯无敌。\n");
 
             ComWriteStr("（7 、条码）\n");
-            // These barcode forms end their data with a 0 byte instead of a length byte.
-            byte[] command16_1 = new byte[12] { 0x1D, 0x6B, 0x02, 0x30, 0x31, 0x37, 0x31, 0x32, 0x33, 0x34, 0x35,0x00 };
+            // These barcode forms end their data with a 0 byte instead of a length byte; type 0x03
+            // is EAN-8 for these 8 digits, type 0x02 in step 9 EAN-13 for its 13.
+            byte[] command16_1 = new byte[12] { 0x1D, 0x6B, 0x03, 0x30, 0x31, 0x37, 0x31, 0x32, 0x33, 0x34, 0x35,0x00 };
             ComWriteCommand(command16_1);
             ComWriteStr("\n");
             ComWriteStr("（8、0行间距）\n");
@@ -346,7 +356,7 @@ namespace esc_print
             ComWriteStr("1、0123456789-ABCD-9876543210芝柯无敌。2、0123456789-ABCD-9876543210芝柯无敌。3、0123456789-ABCD-9876543210芝柯无敌。\n");
 
             ComWriteStr("（9 、条码）\n");
-            byte[] command16_2 = new byte[17] { 0x1D, 0x6B, 0x03, 0x30, 0x31, 0x37, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x35, 0x00 };
+            byte[] command16_2 = new byte[17] { 0x1D, 0x6B, 0x02, 0x30, 0x31, 0x37, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x35, 0x00 };
             ComWriteCommand(command16_2);
             ComWriteStr("\n");
 
@@ -416,9 +426,8 @@ namespace esc_print
             ComWriteCommand(barcode15);
             ComWriteStr("\n");
             ComWriteStr("（17、8个水平制表位）\n");
-            // ESC D lists tab stop columns in rising order; the list ends at the first byte that
-            // is not larger than the one before it.
-            byte[] barcode17 = new byte[15] { 0x1b, 0x44, 0x04, 0x09, 0x0f, 0x14, 0x19, 0x1f, 0x24, 0x29, 0x2f, 0x34, 0x39, 0x3f, 0xff };
+            // ESC D lists the eight tab stop columns in rising order and ends the list with NUL.
+            byte[] barcode17 = new byte[11] { 0x1b, 0x44, 0x04, 0x09, 0x0f, 0x14, 0x19, 0x1f, 0x24, 0x29, 0x00 };
             ComWriteCommand(barcode17);
             byte[] command17_1 = new byte[1] { 0x09 };
 
