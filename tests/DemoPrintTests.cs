@@ -54,6 +54,7 @@ namespace Tests
             Assert.Equal(page, lines[1]);
             Assert.Contains(code, lines);
             Assert.Equal(1, lines.Count(l => l == "page_print"));
+            Assert.Equal(1, lines.Count(l => l == "page_free"));
         }
 
         [Theory]
@@ -69,6 +70,7 @@ namespace Tests
             string[] lines = Print(form, () => Ui.Click(form, button));
             Assert.Equal(feeds, lines.Where(l => l.StartsWith("goto_mark")));
             Assert.Equal(feeds.Length, lines.Count(l => l == "page_print"));
+            Assert.Equal(feeds.Length, lines.Count(l => l == "page_free"));
             Assert.Contains(lines, l => l.StartsWith("draw_bitmap 1.bmp 16x16 2 "));
             Assert.True(Array.LastIndexOf(lines, "page_print") < Array.LastIndexOf(lines, feeds.Last()));
         }
@@ -84,6 +86,14 @@ namespace Tests
             Assert.Equal(3, lines.Count(l => l == "goto_mark_any 100"));
             int print = Array.IndexOf(lines, "page_print");
             Assert.Equal(new[] { "page_print", "printer_status_detect", "goto_mark_any 100", "page_free" }, lines.Skip(print).Take(4));
+        }
+
+        [Fact]
+        public void FreightLabelsWithNoCountPrintNothing()
+        {
+            var form = new FreightLabel();
+            Ui.Get<TextBox>(form, "textBox1").Text = "";
+            Assert.Equal(new[] { "open COM1 115200", "close" }, Print(form, () => Ui.Click(form, "PDF417")));
         }
 
         [Fact]
@@ -109,6 +119,7 @@ namespace Tests
             string[] lines = Print(form, () => shown = Ui.Answering(DialogResult.Cancel, () => Ui.Click(form, button)), "2");
             Assert.Equal(new[] { "打印机缺纸" }, shown);
             Assert.Equal(printed, lines.Count(l => l == "page_print"));
+            Assert.Equal(1, lines.Count(l => l == "page_free"));
         }
     
         /// <summary>A status code other than 1, 2 and 4 asks nothing and prints each page once.</summary>

@@ -167,13 +167,11 @@ namespace demo_Print
         private void button2_Click(object sender, System.EventArgs e)
         {
             int port = 0;
-            // Fixed rate; ulong matches the zp_open import signature.
+            // Fixed rate; ulong matches zp_sdk.open.
             ulong baudrate = 115200;
 
             if (FlagConnect == 0)
             {   /*处理无连接情况*/
-                FlagConnect = 1;
-
                 // Maps "COMn" to n; an item outside COM1..COM8 leaves port at 0.
                 switch (comboBox1.SelectedItem.ToString())
                 {
@@ -203,9 +201,10 @@ namespace demo_Print
                         break;
                 }
 
-                // The button label changes to Close only when the native open reports success.
+                // The flag and the button label change only when the native open reports success.
                 if (zp.open(port, baudrate))
                 {
+                    FlagConnect = 1;
                     button2.Text = "Close";
                 }
             }
@@ -226,6 +225,7 @@ namespace demo_Print
             if (!zp.page_create(80.0, 30.0, false))
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             zp.draw_barcode2d_datamatrix(5.0, 5.0, "This is a DataMatrix Barcode, Check If You Can Scan The Content.", 5, 0);
             PrintControl();
@@ -238,6 +238,7 @@ namespace demo_Print
             if (!zp.page_create(80.0, 30.0, false))
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             zp.page_clear();
             zp.draw_barcode2d_qrcode(5.0, 5.0, "This is a QRCode Barcode, Check If You Can Scan The Content.", 4, 5, 0);
@@ -253,6 +254,7 @@ namespace demo_Print
             if (!zp.page_create(80.0, 40.0, false))
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             zp.page_clear();
             zp.draw_barcode2d_pdf417(5.0, 5.0, "This is a PDF417 Barcode, Check If You Can Scan The Content.", 4, 3, 0);
@@ -305,7 +307,6 @@ namespace demo_Print
                 }
                 break;
             }
-            zp.page_free();
         }
 
 	}

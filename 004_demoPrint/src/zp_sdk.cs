@@ -23,7 +23,7 @@ namespace demo_Print
         /// characters outside it are replaced.
         /// </summary>
         [DllImport(DLL_SDK, EntryPoint = "zp_open")]
-        static extern bool zp_open(int Port, ulong Baudrate);
+        static extern bool zp_open(int Port, uint Baudrate);
 
         [DllImport(DLL_SDK, EntryPoint = "zp_close")]
         static extern void zp_close();
@@ -205,7 +205,7 @@ namespace demo_Print
         /// </summary>
         public bool open(int port, ulong baudrate)
         {
-            bool ret = zp_open(port, baudrate);
+            bool ret = zp_open(port, (uint)baudrate);
             return ret;
         }
 
@@ -256,7 +256,7 @@ namespace demo_Print
         }
 
         [DllImport(DLL_SDK, EntryPoint = "zp_get_error_msg")]
-        static extern string zp_get_error_msg();
+        static extern IntPtr zp_get_error_msg();
         [DllImport(DLL_SDK, EntryPoint = "zp_check_no_paper")]
         static extern int zp_check_no_paper();
         [DllImport(DLL_SDK, EntryPoint = "zp_check_cover_opened")]
@@ -264,7 +264,7 @@ namespace demo_Print
 
         public string get_error_msg()
         {
-            return zp_get_error_msg();
+            return Marshal.PtrToStringAnsi(zp_get_error_msg());
         }
         public int check_no_paper()
         {

@@ -29,6 +29,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 40.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 40mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -104,7 +105,6 @@ namespace demo_Print
 
             if (FlagConnect == 0)
             {
-                FlagConnect = 1;
                 //select COM
                 string strportno;			//declare strportno
                 strportno = comboBox1.SelectedItem.ToString();
@@ -140,9 +140,10 @@ namespace demo_Print
                  }
 
 
-                // The button caption changes to Close only when open returns true.
+                // The flag and the button caption change only when open returns true.
                 if (wellavio.open(nPortNo, nbaud) == true)		//open port
                 {
+                    FlagConnect = 1;
                     button2.Text = "Close";
                 }
             }
@@ -163,6 +164,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -218,6 +220,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -277,6 +280,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -333,6 +337,7 @@ namespace demo_Print
              if (wellavio.page_create(80.0,60.0, false) != true)
              {
                  MessageBox.Show("create page failed!");
+                 return;
              }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -392,6 +397,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -446,6 +452,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -507,6 +514,7 @@ namespace demo_Print
             if (wellavio.page_create(80.0, 60.0, false) != true)
             {
                 MessageBox.Show("create page failed!");
+                return;
             }
             //page 页面内容为80mm宽， 60mm高  wellavio->page: 100dpi 下，8bit/byte, 1byte横向可以表示8dot，800dot/8bit = 800/8 byte = 800/8*8bit =100*8bit =80mm*8bit
             /* 因为创建 80mm 的页面（可以通过 wellavio->page_create() 的参数 wellavio 设置纸宽），如果是连续打印每张内容一样，打印完一页有下一页时，wellavio->goto_mark_any 
@@ -578,7 +586,7 @@ namespace demo_Print
 			/* 如果打印机异常（包括纸仓盖开、缺纸、过热），循环检测打印机状态，不允许打印直到打印机恢复正常状态 */
             bool waiting = true;
 			// Polled before anything is sent. Status 1, 2 and 4 each ask the user: OK polls again,
-			// Cancel frees the page and returns without printing. Any other nonzero code,
+			// Cancel returns without printing; the caller frees the page. Any other nonzero code,
 			// including a combination such as 3, matches no case and ends the wait, so printing
 			// goes ahead. The 2000 is passed through unchanged.
 			while (waiting && (status = wellavio.error_status(2000)) != 0) //error status detect
@@ -588,21 +596,18 @@ namespace demo_Print
                     case 1: // cover open
                         if (MessageBox.Show("打印机纸舱盖开", "错误", MessageBoxButtons.OKCancel, MessageBoxIcon.None, MessageBoxDefaultButton.Button1) != DialogResult.OK)
                         {
-                            wellavio.page_free();
                             return;
                         }
                         break;
                     case 2: // paper empty
                         if (MessageBox.Show("打印机缺纸", "错误", MessageBoxButtons.OKCancel, MessageBoxIcon.None, MessageBoxDefaultButton.Button1) != DialogResult.OK)
                         {
-                            wellavio.page_free();
                             return;
                         }
                         break;
                     case 4: // overheat
                         if (MessageBox.Show("打印机过热", "错误", MessageBoxButtons.OKCancel, MessageBoxIcon.None, MessageBoxDefaultButton.Button1) != DialogResult.OK)
                         {
-                            wellavio.page_free();
                             return;
                         }
                         break;
@@ -645,9 +650,8 @@ namespace demo_Print
                         break;
 				}
 			}
-            // Reached both after a successful print and when the user declines a retry. The early
-            // returns in the wait loop free the page themselves, so every exit path frees it.
-            wellavio.page_free();
+            // Reached both after a successful print and when the user declines a retry; the caller
+            // frees the page on every path.
         }
 
     }

@@ -6,10 +6,9 @@ namespace demo_Print
     static class Program
     {
         /// <summary>
-        /// Kept as declared, since changing the apartment model can alter how the form and COM
-        /// components behave.
+        /// Windows Forms needs a single-threaded apartment for its dialogs, clipboard and drag and drop.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             Application.Run(new Form1());

@@ -39,11 +39,10 @@ namespace demo_Print
         #region 驱动导出函数
 
         /// <summary>
-        /// ulong is 64 bits in C#. The native side must declare a matching 64-bit parameter, or the
-        /// baud rate and the stack layout will not line up.
+        /// The native side takes the baud rate as 32 bits, so it is passed as uint.
         /// </summary>
         [DllImport(DLL_SDK, EntryPoint = "zp_open")]
-        private static extern bool zp_open(int Port,ulong Baudrate);
+        private static extern bool zp_open(int Port,uint Baudrate);
 
         [DllImport(DLL_SDK, EntryPoint = "zp_close")]
         private static extern void zp_close();
@@ -122,11 +121,10 @@ namespace demo_Print
         private static extern void zp_draw_text_box(double x, double y, double width, double height, String str, String FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
         /// <summary>
-        /// A string return with default marshalling makes the marshaller treat the native pointer
-        /// as owned and free it with CoTaskMemFree after copying.
+        /// The text stays the DLL's: the pointer is returned as it is and only copied, never freed.
         /// </summary>
         [DllImport(DLL_SDK, EntryPoint = "zp_get_error_msg")]
-        private static extern string zp_get_error_msg();
+        private static extern IntPtr zp_get_error_msg();
         [DllImport(DLL_SDK, EntryPoint = "zp_check_no_paper")]
         private static extern int zp_check_no_paper();
         [DllImport(DLL_SDK, EntryPoint = "zp_check_cover_opened")]
@@ -183,7 +181,7 @@ namespace demo_Print
         }
         public string get_error_msg()
         {
-            return zp_get_error_msg();
+            return Marshal.PtrToStringAnsi(zp_get_error_msg());
         }
         public void draw_text_box(double x, double y, double width, double height, String str, String FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline)
         {
@@ -307,7 +305,7 @@ namespace demo_Print
              // The result is returned without change; false means the native open failed, and
              // get_error_msg may say why.
              bool Value;
-             Value= zp_open(port,baudrate);
+             Value= zp_open(port,(uint)baudrate);
              return Value;
         }
 

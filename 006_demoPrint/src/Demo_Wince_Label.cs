@@ -233,23 +233,23 @@ namespace demo_Print
         }
 
         /// <summary>
-        /// Prints as many labels as the count box holds, numbering them from 1. int.Parse throws on
-        /// empty or non-numeric text, and a count of zero or less prints nothing.
+        /// Prints as many labels as the count box holds, numbering them from 1. Empty or
+        /// non-numeric text, like a count of zero or less, prints nothing.
         /// </summary>
         private void PDF417_Click(object sender, System.EventArgs e)
         {
             int i = 0;
+            int count;
 
-            // The count box is parsed again on every pass, so editing the box while a run is in
-            // progress changes where the run stops.
-            for (i = 0; i < int.Parse(this.textBox1.Text); i++)
+            int.TryParse(this.textBox1.Text, out count);
+            for (i = 0; i < count; i++)
             {
                 // Each page is 83 by 72 in the SDK's millimetre units, with the rotate flag set. A
-                // failed create only shows a message, and the loop goes on to draw and print
-                // anyway.
+                // failed create shows a message and ends the run.
                 if (zp.page_create(83, 72, true) == false)
                 {
                     MessageBox.Show("create page failed!");
+                    break;
                 }
                 PrepareLabel(i + 1);
                 // A negative result means the operator cancelled an error prompt. The page is

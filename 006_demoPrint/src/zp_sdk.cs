@@ -37,11 +37,10 @@ namespace demo_Print
 
 
         /// <summary>
-        /// Baudrate is marshalled as a 64-bit value, so the native signature must also take 64 bits
-        /// or later arguments will be misread.
+        /// The native side takes the baud rate as 32 bits, so it is passed as UInt32.
         /// </summary>
         [DllImport("zp_sdk.dll")]
-        static extern bool zp_open(int Port, UInt64 Baudrate);
+        static extern bool zp_open(int Port, UInt32 Baudrate);
 
 
 
@@ -130,11 +129,10 @@ namespace demo_Print
         static extern void zp_draw_text_box(double x, double y, double width, double height, string str, string FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
         /// <summary>
-        /// A returned string is marshalled by the runtime from a native pointer, so the native side
-        /// has to return memory the runtime can take over.
+        /// The text stays the DLL's: the pointer is returned as it is and only copied, never freed.
         /// </summary>
         [DllImport("zp_sdk.dll")]
-        static extern string zp_get_error_msg();
+        static extern IntPtr zp_get_error_msg();
 
         [DllImport("zp_sdk.dll")]
         static extern int zp_check_no_paper();
@@ -196,7 +194,7 @@ namespace demo_Print
 
         public string get_error_msg()
         {
-            return zp_get_error_msg();                
+            return Marshal.PtrToStringAnsi(zp_get_error_msg());                
         }
 
         public void draw_text_box(double x, double y, double width, double height, string str, string FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline)
@@ -322,7 +320,7 @@ namespace demo_Print
         {
             bool ok = false;
 
-            ok = zp_open(port, baudrate);
+            ok = zp_open(port, (UInt32)baudrate);
 
             return ok;
         }

@@ -36,7 +36,7 @@ static int status(void)
     return line < 0 || !s ? 0 : atoi(s);
 }
 
-int zp_open(int port, unsigned long long baudrate)
+int zp_open(int port, unsigned int baudrate)
 {
     char name[32];
     struct termios t;
@@ -49,7 +49,7 @@ int zp_open(int port, unsigned long long baudrate)
         cfmakeraw(&t);
         tcsetattr(line, TCSANOW, &t);
     }
-    return say("open %s %llu", name, baudrate);
+    return say("open %s %u", name, baudrate);
 }
 
 void zp_close(void)
