@@ -68,6 +68,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CollectionGivenTheHelpersFolderSearchesThroughIt()
+        {
+            string library = AppDomain.CurrentDomain.BaseDirectory, helper = Scratch.NewDir();
+            File.Copy(Path.Combine(library, "OpenNETCF.Bluetooth.dll"), Path.Combine(helper, "OpenNETCF.Bluetooth.dll"));
+            File.Move(Path.Combine(library, "BTConnect.exe"), Path.Combine(helper, "BTConnect.exe"));
+            try
+            {
+                Neighbours("00:11:22:33:44:55, Printer, 0000, 9101, SPP");
+                var found = new DeviceCollection(helper);
+                found.Refresh(true);
+                Assert.Equal("Printer", found[0].Name);
+            }
+            finally { File.Move(Path.Combine(helper, "BTConnect.exe"), Path.Combine(library, "BTConnect.exe")); }
+        }
+
+        [Fact]
         public void NoNeighbourhoodMeansTheRadioIsOff()
         {
             devices.Refresh(true);

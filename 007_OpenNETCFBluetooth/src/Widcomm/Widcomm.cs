@@ -240,6 +240,7 @@ namespace OpenNETCF.Bluetooth.Widcomm
 		/// </remarks>
 		public void BeginWatching()
 		{
+			m_stopWatchThread = false;
 			m_watchThread = new Thread(new ThreadStart(WatchThreadProc));
 			m_watchThread.IsBackground = true;
 			m_watchThread.Start();
@@ -263,9 +264,8 @@ namespace OpenNETCF.Bluetooth.Widcomm
 		/// </summary>
 		private void WatchThreadProc()
 		{
-			// The stop flag is reset here, so EndWatching called before this thread starts has no
-			// effect.
-			m_stopWatchThread = false;
+			// The stop flag is reset by BeginWatching, so EndWatching called before this thread
+			// starts still stops it.
 			while(!m_stopWatchThread)
 			{
 				this.SearchProc();
@@ -298,7 +298,7 @@ namespace OpenNETCF.Bluetooth.Widcomm
 
 				// A fresh collection is built on each search so that lost devices can be found by
 				// comparing it with the current list before the swap.
-				DeviceCollection foundDevices = new DeviceCollection();
+				DeviceCollection foundDevices = new DeviceCollection(Path.GetDirectoryName(m_path));
 
 				// search for bluetooth devices in range, get their info and store it in the registry
 				Process p = Process.Start(m_path, string.Format("search={0}", m_searchTimeout.ToString()));
