@@ -38,6 +38,7 @@ namespace 打印机测试
         {
             FormAbout formAbout = new FormAbout();
             formAbout.ShowDialog();
+            formAbout.Dispose();
         }
         /// <summary>
         /// Hands the data of the visible page to the five channel controls; the find and Windows

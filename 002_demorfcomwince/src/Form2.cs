@@ -109,7 +109,9 @@ namespace demo_rfcom_wince
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                Image old = pictureBox1.Image;
                 pictureBox1.Image = new Bitmap(openFileDialog1.FileName);
+                if (old != null) old.Dispose();
                 pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
                 
 
@@ -126,6 +128,7 @@ namespace demo_rfcom_wince
             bool ret = zp.bt_open(common.BTSelectAddr, Md5Key);
             if (ret == false)
             {                
+                pb.Dispose();
                 return;
             }
             // A short pause after opening gives the link time to settle before page commands are
@@ -134,9 +137,14 @@ namespace demo_rfcom_wince
             // Page height is the picture height plus 300 dots, so text and barcode below the
             // picture fit; a 200-dot picture gives a 500-dot page.
             ret = zp.page_create(576, pb.Height + 300, true);  //创建页面，宽度576dot，高度根据自己需要定义
-            // A failed page creation only shows a message; drawing and printing still go ahead.
+            // A failed page creation shows a message and closes the printer without printing.
             if (ret == false)
+            {
                 MessageBox.Show("create page failed!");
+                pb.Dispose();
+                zp.bt_close();
+                return;
+            }
             zp.draw_bitmap(pb, 0, 10); 
             //打印一行 hello字符串
             zp.page_set_font(24, 3, 0, false, false, false); //字体为24，3倍宽，正常高度，无粗体无反显无斜体
@@ -156,6 +164,7 @@ namespace demo_rfcom_wince
 
             //释放资源
             zp.page_free();
+            pb.Dispose();
 
             //关闭打印机
             zp.bt_close();
@@ -180,6 +189,7 @@ namespace demo_rfcom_wince
             bool ret = zp.bt_open(common.BTSelectAddr, Md5Key);
             if (ret == false)
             {
+                pb.Dispose();
                 return;
             }
             
@@ -188,6 +198,7 @@ namespace demo_rfcom_wince
             // The one-second wait before closing gives the printer time to receive the picture;
             // closing sooner may cut the job off.
             System.Threading.Thread.Sleep(1000);
+            pb.Dispose();
             zp.bt_close();
         }
     }

@@ -6,9 +6,10 @@ namespace demo_rfcom_wince
     internal static class Program
     {
         /// <summary>
-        /// The entry thread runs in a multithreaded apartment and shows Form1.
+        /// The entry thread runs in a single-threaded apartment, which Form2's file dialog needs, and
+        /// shows Form1.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         private static void Main()
         {
             Application.Run(new Form1());

@@ -52,7 +52,7 @@ namespace SelleFen
             // Share mode 0 opens the device exclusively. The handle is closed before returning, so
             // every write and every read opens the device anew.
             Handle = CreateFile(strFile, GENERIC_READ | GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero);
-            if (Handle != IntPtr.Zero)
+            if (Handle != new IntPtr(-1))
             {
                 Len2Wt = 0;
                 WriteFile(Handle, buf, (UInt32)(buf.Length), ref Len2Wt, IntPtr.Zero);
@@ -70,7 +70,7 @@ namespace SelleFen
             UInt32 pLen;
             IntPtr Handle;
             Handle = CreateFile(strFile, GENERIC_READ | GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero);
-            if (Handle != IntPtr.Zero)
+            if (Handle != new IntPtr(-1))
             {
                 pLen = 0;
                 ReadFile(Handle, buf, (UInt32)len, ref pLen, IntPtr.Zero);
