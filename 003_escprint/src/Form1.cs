@@ -68,7 +68,6 @@ namespace esc_print
         public void ComWrite(byte[] Data,int Length)
         {
             // Writes the first Length bytes of Data. Length must not be more than Data.Length.
-            if (!mySerialPort.IsOpen) return;
             mySerialPort.Write(Data,0,Length);
         }
 
