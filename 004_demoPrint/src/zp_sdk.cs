@@ -205,8 +205,7 @@ namespace demo_Print
         /// </summary>
         public bool open(int port, ulong baudrate)
         {
-            bool ret = zp_open(port, (uint)baudrate);
-            return ret;
+            return zp_open(port, (uint)baudrate);
         }
 
         public void close()

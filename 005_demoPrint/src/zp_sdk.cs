@@ -304,9 +304,7 @@ namespace demo_Print
         {
              // The result is returned without change; false means the native open failed, and
              // get_error_msg may say why.
-             bool Value;
-             Value= zp_open(port,(uint)baudrate);
-             return Value;
+             return zp_open(port, (uint)baudrate);
         }
 
         //关闭打印机

@@ -39,128 +39,128 @@ namespace demo_Print
         /// <summary>
         /// The native side takes the baud rate as 32 bits, so it is passed as UInt32.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_open(int Port, UInt32 Baudrate);
 
 
 
         //关闭
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_close();
 
         //printer use
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_text_ex(float x, float y, string text, string FontName, float FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
         /// <summary>
         /// The goto_mark_* calls feed paper until a mark is found, at most MaxFeedMM millimetres,
         /// and return whether one was found.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_left(int MaxFeedMM);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_right(int MaxFeedMM);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_label(int MaxFeedMM);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_any(int MaxFeedMM);
 
         /// <summary>
         /// Only one page can exist at a time. It is created before drawing and freed with
         /// zp_page_free after printing.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_page_create(double PageWidthMM, double PageHeightMM, bool Rotate);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_page_print();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_page_free();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_page_clear();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_text(double x, double y, string text);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_page_set_font(string FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_line(double x0, double y0, double x1, double y1, int PenWidth);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_bitmap(string RelateBitmapFileName, double left, double top, double right, double bottom);
 
         //枚举类型
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_draw_barcode(double x, double y, string pData, BARCODE_TYPE TypeCode, double Height, int LineWidth, int Rotate);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_rect(double left, double top, double right, double bottom, int PenWidth);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_page_set_pen(int PenWidth);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_lable_begin(int MaxFeedMM);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_goto_mark_lable_end(int MaxFeedMM);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_open_wifi(string ip);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_draw_barcode2d_qrcode(double x, double y, string pData, int Ver, int Size, int Rotate);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_draw_barcode2d_datamatrix(double x, double y, string pData, int Size, int Rotate);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern bool zp_draw_barcode2d_pdf417(double x, double y, string pData, int ColSize, int Size, int Rotate);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_text_box(double x, double y, double width, double height, string str, string FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
         /// <summary>
         /// The text stays the DLL's: the pointer is returned as it is and only copied, never freed.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern IntPtr zp_get_error_msg();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern int zp_check_no_paper();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern int zp_check_cover_opened();
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_draw_convert_text_ex(double x, double y, double width, double height, string text, string FontName, double FontHeight, int Angle, bool Bold, bool Italic, bool Underline);
 
         /// <summary>
         /// Returns a status code within timeout milliseconds. The form treats 0 as ready and 1, 2
         /// and 4 as cover open, out of paper and overheated.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern int zp_error_status(int timeout);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_printer_status_detect();
 
         /// <summary>
         /// Reads the reply to an earlier zp_printer_status_detect, waiting at most timeout
         /// milliseconds, using the same status codes as zp_error_status.
         /// </summary>
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern int zp_printer_status_get(int timeout);
 
-        [DllImport("zp_sdk.dll")]
+        [DllImport(DLL_SDK)]
         static extern void zp_set_date_ziped(bool Enabled);
         public void set_date_ziped(bool Enabled)
         {
@@ -318,11 +318,7 @@ namespace demo_Print
 
         public bool open(int port, UInt64 baudrate)
         {
-            bool ok = false;
-
-            ok = zp_open(port, (UInt32)baudrate);
-
-            return ok;
+            return zp_open(port, (UInt32)baudrate);
         }
 
         public void close()
