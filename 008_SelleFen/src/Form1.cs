@@ -245,8 +245,7 @@ namespace SelleFen
             cmd.AddRange(HeadCmd);
             cmd.AddRange(strByte);
             if (b_data != null) cmd.AddRange(b_data);
-            Byte[] cmdout = cmd.ToArray();
-            return cmdout;
+            return cmd.ToArray();
         }
 
         /// <summary>
@@ -271,8 +270,7 @@ namespace SelleFen
             HeadCmd[3] = (Byte)((All_Len >> 8) & 0xFF);
             cmd.AddRange(HeadCmd);
             cmd.AddRange(strByte);
-            Byte[] cmdout = cmd.ToArray();
-            return cmdout;
+            return cmd.ToArray();
         }
 
         private void TextBox_Hex_KeyPress(object sender, KeyPressEventArgs e)
