@@ -1,10 +1,6 @@
-using InTheHand.Net.Sockets;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Ports;
-using System.Management;
-using System.Net.Sockets;
 using System.Windows.Forms;
 
 namespace 打印机测试
